@@ -84,6 +84,22 @@ namespace Evletec.Configuradores.TT8750Pluss
         JammerDesbloqueio
     }
 
+    /// <summary>
+    /// Bit numbers of the position message mask (AT$TTMSGMASK=1), for Auxiliares.MarcarBits and
+    /// BitMarcado.
+    /// </summary>
+    internal enum ConfigCampos
+    {
+        Analogico1 = 4,
+        Analogico2 = 5,
+        AntenaGPS = 9,
+        NumeroSatelites = 16,
+        BateriaInterna = 17,
+        OdometroParcial = 20,
+        OdometroGPS = 21,
+        BateriaExterna = 24
+    }
+
     internal enum PiscadasLed
     {
         Posicao = 4,

@@ -36,6 +36,7 @@ namespace Evletec.Configuradores.TT8750Pluss
         bool contadorLendo;
         bool lendoEventos;
         bool atuador1;
+        bool enviando;
 
         Dictionary<string, string> servidoresCombo;
 
@@ -159,10 +160,9 @@ namespace Evletec.Configuradores.TT8750Pluss
                 {"Sensor Configuravel 8",876 },
             };
 
-            // Both output choices carry level 0.
             atuadores = new Dictionary<string, int>() {
                 {"Saida Negativo", 0},
-                {"Saida Positivo", 0}
+                {"Saida Positivo", 1}
             };
 
 
@@ -329,6 +329,7 @@ namespace Evletec.Configuradores.TT8750Pluss
                 if (comandosPendentes.Count > 0)
                 {
                     comandosPendentes.Remove(comandosPendentes.First());
+                    enviando = false;
                     EnviaComando();
                 }
                 SetContador();
@@ -415,12 +416,13 @@ namespace Evletec.Configuradores.TT8750Pluss
             {
                 if (porta.IsOpen)
                 {
-                    if (comandosPendentes.Count > 0)
+                    if (comandosPendentes.Count > 0 && !enviando)
                     {
                         // This runs on a worker thread. It waits 750 ms, then writes the current
                         // head of the queue without removing it. Removal happens only when the OK
-                        // reply arrives, so calling EnviaComando twice before a reply writes the
-                        // same command twice.
+                        // reply arrives, and only then is enviando cleared, so a call while a
+                        // command awaits its reply starts no second sender.
+                        enviando = true;
                         System.Threading.Tasks.Task.Run(() =>
                         {
                             System.Threading.Tasks.Task.Delay(750).Wait();
@@ -665,7 +667,7 @@ namespace Evletec.Configuradores.TT8750Pluss
             if (_odometroParcial.Checked)
             {
                 DisparaComando(ConfigurarComandoATMemoria(3, "AT$TTTRODOM=0"));
-                DisparaComando(ConfiguraEvento(GrupoEvento.IgnicaoOn, 3, 28, 2, 0));
+                DisparaComando(ConfiguraEvento(GrupoEvento.IgnicaoOn, 3, 28, 3, 0));
             }
 
             if (_isDebug.Checked)
@@ -1033,10 +1035,10 @@ if (RuleC1 == 255)
 
         private string ConfigurarNivelAtuador(int saida, int nivelSaida)
         {
-            string compCommand = "AT$TTFNT={0},3,{1},{2},{2}";
+            string compCommand = "AT$TTFNT={0},3,{1},{2},0";
             // Outputs 1, 2 and 3 use function indices 16, 17 and 18, with categories 3, 5 and 6.
-            // The level is written twice as both parameters. For example, saida 2 with level 0
-            // gives "AT$TTFNT=17,3,5,0,0".
+            // The level is the first parameter and the second is 0. For example, saida 2 with
+            // level 1 gives "AT$TTFNT=17,3,5,1,0".
             return string.Format(compCommand, saida + 15, (saida == 1) ? 3 : (saida == 2) ? 5 : 6, nivelSaida);
         }
 
@@ -1451,9 +1453,9 @@ Disponível para até 32 eventos por contador.
                     if (retorno.Split(',')[0].ToInt() == 1)
                     {
                         // A limit of 0 means the speed alert is disabled, so the checkbox follows
-                        // it. The limit is shown as the device returns it.
+                        // it. The device returns the limit in knots, shown in km/h (× 1.852).
                         _excesso_velocidade_ativar.Checked = retorno.Split(',')[1].ToInt() == 0 ? false : true;
-                        _velocidade.Text = retorno.Split(',')[1];
+                        _velocidade.Text = (retorno.Split(',')[1].ToInt() * 1.852).ToString("0");
                         _tempoExcessoVelocidade.SelectedValue = retorno.Split(',')[2].ToInt();
                     }
                 }
@@ -2039,7 +2041,7 @@ Disponível para até 32 eventos por contador.
             {
                 string[] splitStatus = comRegEx.Split('|');
                 _debug_evento.Text = EventoIDToEvento(splitStatus[0]);
-                if (splitStatus[0].ToInt() != (int)EventosRastreador.PositionReport_KeepAlive)
+                if (splitStatus[0].ToInt() != (int)EventosRastreador.WakeUp)
                 {
                     int status = splitStatus[2].ToInt();
                     // A sensor is shown as checked when its bit is clear. The actuator and
@@ -2062,15 +2064,15 @@ Disponível para até 32 eventos por contador.
                         _debug_analogico2.Text = string.Format("Sensor Analogico 2 - {0} mvolts", splitStatus[4]);
                     }
 
-                    if ((Mascara & 0x010) != 0 && (Mascara & 0x010) != 0)
+                    if ((Mascara & 0x010) != 0 && (Mascara & 0x020) != 0)
                     {
                         TrataGPRMC(splitStatus[6]);
                     }
-                    else if ((Mascara & 0x010) == 0 && (Mascara & 0x010) == 0)
+                    else if ((Mascara & 0x010) == 0 && (Mascara & 0x020) == 0)
                     {
                         TrataGPRMC(splitStatus[4]);
                     }
-                    else if ((Mascara & 0x010) != 0 && (Mascara & 0x010) != 0)
+                    else
                     {
                         TrataGPRMC(splitStatus[5]);
                     }
@@ -2415,6 +2417,7 @@ Disponível para até 32 eventos por contador.
         {
             try
             {
+                enviando = false;
                 if (portasAbertas)
                 {
                     porta.Close();
