@@ -107,19 +107,14 @@ def grava(nome, valores):
 
 
 def responde(linha):
-    nome, igual, valores = linha.partition("=")
+    nome, _, valores = linha.partition("=")
     nome = nome.strip().upper()
-    if igual:
-        grava(nome, valores)
-        linhas = []
-    elif nome.endswith("?"):
+    if nome.endswith("?"):
         linhas = consulta(nome[:-1])
     elif nome == "AT+CEER":
         linhas = ["+CEER: 0,0,11,255"]
-    elif nome == "AT&F":
-        grava(nome, "")
-        linhas = []
     else:
+        grava(nome, valores)
         linhas = []
     return linhas + ["OK"]
 

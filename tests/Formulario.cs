@@ -38,6 +38,17 @@ namespace Evletec.Configuradores.TT8750Pluss.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// A form as after Abrir Porta, but with a port that was never opened, so that commands
+        /// are only queued and nothing is written.
+        /// </summary>
+        public static Formulario ComPortaNaoAberta()
+        {
+            var f = new Formulario();
+            f.Define("porta", new System.IO.Ports.SerialPort("/dev/nenhuma"));
+            return f;
+        }
+
         public T Campo<T>(string nome)
         {
             return (T)typeof(Principal).GetField(nome, Privado).GetValue(Janela);

@@ -1,4 +1,3 @@
-using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -8,13 +7,11 @@ namespace Evletec.Configuradores.TT8750Pluss.Tests
     public class GravarTests
     {
         /// <summary>
-        /// A form as after Abrir Porta, with APN, user and password filled and a port that was
-        /// never opened, so that the queue is only filled and nothing is written.
+        /// A form with a port that was never opened, and APN, user and password filled.
         /// </summary>
         static Formulario Preenchido()
         {
-            var f = new Formulario();
-            f.Define("porta", new SerialPort("/dev/nenhuma"));
+            var f = Formulario.ComPortaNaoAberta();
             f.Campo<TextBox>("_apn").Text = "apn.teste";
             f.Campo<TextBox>("_usuario").Text = "usuario1";
             f.Campo<TextBox>("_senha").Text = "senha1";

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO.Ports;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -12,17 +11,10 @@ namespace Evletec.Configuradores.TT8750Pluss.Tests
         const string IMEI = "358000012345678";
         const string GPRMC = "$GPRMC,123519.00,A,2330.1234,S,04638.5678,E,10.5,84.4,131226,,,A*6A";
 
-        static Formulario ComPorta()
-        {
-            var f = new Formulario();
-            f.Define("porta", new SerialPort("/dev/nenhuma"));
-            return f;
-        }
-
         [Fact]
         public void LerPreencheAsTelasComAsRespostas()
         {
-            using (var f = ComPorta())
+            using (var f = Formulario.ComPortaNaoAberta())
             {
                 f.Clica("btnLer_Click");
                 Assert.Equal(new[] { "AT+CGDCONT?", "AT$TTSRVDST?", "AT$CGPCO?", "AT$TTWAKEUP?", "AT$TTMSGMASK?", "AT$TTCNT?",
@@ -67,7 +59,7 @@ namespace Evletec.Configuradores.TT8750Pluss.Tests
         [Fact]
         public void RespostasDeRedeAparecemNaAbaDebug()
         {
-            using (var f = ComPorta())
+            using (var f = Formulario.ComPortaNaoAberta())
             {
                 f.Recebe("+CREG: 0,1", "+CGREG: 0,5", "$TTNETIP:\"127.0.0.1\"", "+CEER: 1,0,11,17", "$CGEER: user authentication failed");
                 Assert.Equal("Registrado na Rede", f.Campo<Label>("_StatusGPRS").Text);
@@ -87,7 +79,7 @@ namespace Evletec.Configuradores.TT8750Pluss.Tests
         [Fact]
         public void ACada5SegundosConsultaARedeSoForaDaGravacao()
         {
-            using (var f = ComPorta())
+            using (var f = Formulario.ComPortaNaoAberta())
             {
                 f.Define("portasAbertas", true);
                 Assert.True(f.Espera(() => f.Campo<List<string>>("comandosPendentes").Count >= 5, 7));
@@ -104,7 +96,7 @@ namespace Evletec.Configuradores.TT8750Pluss.Tests
         [Fact]
         public void LinhaDeStatusApareceNaAbaDebug()
         {
-            using (var f = ComPorta())
+            using (var f = Formulario.ComPortaNaoAberta())
             {
                 var linha = "1 " + IMEI + " 293 1250 3300 08 " + GPRMC + " 95 10250 250 20261213121314 12450 001A";
                 f.Recebe(linha);
@@ -137,7 +129,7 @@ namespace Evletec.Configuradores.TT8750Pluss.Tests
         [Fact]
         public void GPRMCVemDepoisDasLeiturasAnalogicasDaMascara()
         {
-            using (var f = ComPorta())
+            using (var f = Formulario.ComPortaNaoAberta())
             {
                 f.Recebe("$TTDEVID:\"" + IMEI + "\"");
                 var casos = new[] {
@@ -157,7 +149,7 @@ namespace Evletec.Configuradores.TT8750Pluss.Tests
         [Fact]
         public void BotaoDaSaida3PedeOEstadoEOInverte()
         {
-            using (var f = ComPorta())
+            using (var f = Formulario.ComPortaNaoAberta())
             {
                 f.Recebe("$TTIOCO3:1,1");
                 f.Clica("_btnAtuador1_Click");
