@@ -548,13 +548,13 @@ namespace Evletec.Configuradores.TT8750Pluss
 
         private void EnviaConfiguracoes()
         {
-            AlteraEdicaoCampos(false);
-
             if (string.IsNullOrWhiteSpace(_apn.Text) || string.IsNullOrWhiteSpace(_usuario.Text) || string.IsNullOrWhiteSpace(_senha.Text))
             {
                 MessageBox.Show("É preciso informar a APN, usuario e senha para poder enviar a configuração");
                 return;
             }
+
+            AlteraEdicaoCampos(false);
 
             // Setting this suspends the status polling loop. It is cleared only when the $TTDEVID
             // reply arrives, and that reply is requested by the last command queued in this

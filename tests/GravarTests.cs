@@ -73,14 +73,22 @@ namespace Evletec.Configuradores.TT8750Pluss.Tests
         [Fact]
         public void GravarSemAPNUsuarioOuSenhaMostraAMensagemENadaEnfileira()
         {
-            foreach (var campo in new[] { "_apn", "_usuario", "_senha" })
+            var campos = new[] { "_apn", "_usuario", "_senha" };
+            foreach (var campo in campos)
             {
                 using (var f = Preenchido())
                 {
+                    // Enabled, as after Abrir Porta.
+                    foreach (var caixa in campos)
+                    {
+                        f.Campo<TextBox>(caixa).Enabled = true;
+                    }
                     f.Campo<TextBox>(campo).Text = " ";
                     f.Clica("btnConfigurar_Click");
                     Assert.Equal(new[] { "É preciso informar a APN, usuario e senha para poder enviar a configuração" }, f.Mensagens);
                     Assert.Empty(f.Comandos);
+                    // The missing value can still be typed.
+                    Assert.All(campos, caixa => Assert.True(f.Campo<TextBox>(caixa).Enabled));
                 }
             }
         }
