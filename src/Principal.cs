@@ -2,6 +2,7 @@ using Evletec.Libs;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO.Ports;
 using System.Linq;
 using System.Threading.Tasks;
@@ -37,6 +38,7 @@ namespace Evletec.Configuradores.TT8750Pluss
         bool lendoEventos;
         bool atuador1;
         bool enviando;
+        string restoRecebido = string.Empty;
 
         Dictionary<string, string> servidoresCombo;
 
@@ -215,14 +217,16 @@ namespace Evletec.Configuradores.TT8750Pluss
             Text += string.Format(" Ver. {0}", versionString);
 
             // This background loop runs for the life of the form and wakes every 5 seconds. While
-            // the port is open and no configuration is being written, it queues the network and
-            // status queries and starts the sender. Skipping it while configurando is set keeps
-            // these queries from interleaving with the configuration commands.
+            // the port is open, no configuration is being written and no command awaits its reply,
+            // it queues the network and status queries and starts the sender. Skipping it while
+            // configurando is set keeps these queries from interleaving with the configuration
+            // commands, and skipping it while the queue is not empty keeps a stalled queue from
+            // growing.
             System.Threading.Tasks.Task.Factory.StartNew(async () =>
             {
                 while (true)
                 {
-                    if (portasAbertas && !configurando)
+                    if (portasAbertas && !configurando && comandosPendentes.Count == 0)
                     {
                         DisparaComando("AT+CREG?");
                         DisparaComando("AT+CGREG?");
@@ -272,7 +276,11 @@ namespace Evletec.Configuradores.TT8750Pluss
             try
             {
                 string received = string.Empty;
-                received = ((SerialPort)sender).ReadExisting().Trim();
+                received = restoRecebido + ((SerialPort)sender).ReadExisting();
+                // A line is handled only once its end has arrived. What follows the last line end
+                // is kept and put before the next read.
+                restoRecebido = received.Substring(received.LastIndexOfAny(new char[] { '\r', '\n' }) + 1);
+                received = received.Substring(0, received.Length - restoRecebido.Length).Trim();
                 if (received.Length > 0 && !string.IsNullOrWhiteSpace(received.Trim()))
                 {
                     string[] linhas = received.Split(new char[] { '\r', '\n' });
@@ -282,7 +290,7 @@ namespace Evletec.Configuradores.TT8750Pluss
                         {
                             // DataReceived runs on a thread-pool thread, so each non-empty line is
                             // handed to the UI thread with BeginInvoke. ReadExisting can return
-                            // partial lines or several lines at once.
+                            // several lines at once.
                             this.BeginInvoke(new SetTextDeleg(si_DataReceived), new object[] { linha });
                         }
                     }
@@ -326,11 +334,14 @@ namespace Evletec.Configuradores.TT8750Pluss
             // entry.
             if (data.Contains("OK") || data.Contains("RDY"))
             {
-                if (comandosPendentes.Count > 0)
+                lock (comandosPendentes)
                 {
-                    comandosPendentes.Remove(comandosPendentes.First());
-                    enviando = false;
-                    EnviaComando();
+                    if (comandosPendentes.Count > 0)
+                    {
+                        comandosPendentes.Remove(comandosPendentes.First());
+                        enviando = false;
+                        EnviaComando();
+                    }
                 }
                 SetContador();
             }
@@ -407,7 +418,12 @@ namespace Evletec.Configuradores.TT8750Pluss
 
             // Environment.NewLine is CR LF on Windows, which ends each AT command.
             string comandoComCR = string.Format("{0}{1}", comando, Environment.NewLine);
-            comandosPendentes.Add(comandoComCR);
+            // The polling task, the sender and the UI thread all use the queue, so each takes its
+            // lock.
+            lock (comandosPendentes)
+            {
+                comandosPendentes.Add(comandoComCR);
+            }
         }
 
         private void EnviaComando()
@@ -416,30 +432,38 @@ namespace Evletec.Configuradores.TT8750Pluss
             {
                 if (porta.IsOpen)
                 {
-                    if (comandosPendentes.Count > 0 && !enviando)
+                    lock (comandosPendentes)
                     {
-                        // This runs on a worker thread. It waits 750 ms, then writes the current
-                        // head of the queue without removing it. Removal happens only when the OK
-                        // reply arrives, and only then is enviando cleared, so a call while a
-                        // command awaits its reply starts no second sender.
-                        enviando = true;
-                        System.Threading.Tasks.Task.Run(() =>
+                        if (comandosPendentes.Count > 0 && !enviando)
                         {
-                            System.Threading.Tasks.Task.Delay(750).Wait();
-
-                            string comandoComCR = comandosPendentes.First();
-
-                            if (!string.IsNullOrWhiteSpace(comandoComCR))
+                            // This runs on a worker thread. It waits 750 ms, then writes the
+                            // current head of the queue without removing it. Removal happens only
+                            // when the OK reply arrives, and only then is enviando cleared, so a
+                            // call while a command awaits its reply starts no second sender. A
+                            // failure in the worker is logged as this method's own are.
+                            enviando = true;
+                            System.Threading.Tasks.Task.Run(() =>
                             {
-                                SetText(string.Format("Executando: {0}", comandoComCR));
-                            }
+                                System.Threading.Tasks.Task.Delay(750).Wait();
 
-                            if (!string.IsNullOrWhiteSpace(comandoComCR))
-                            {
-                                porta.Write(comandoComCR);
-                            }
+                                string comandoComCR;
+                                lock (comandosPendentes)
+                                {
+                                    comandoComCR = comandosPendentes.FirstOrDefault();
+                                }
 
-                        });
+                                if (!string.IsNullOrWhiteSpace(comandoComCR))
+                                {
+                                    SetText(string.Format("Executando: {0}", comandoComCR));
+                                }
+
+                                if (!string.IsNullOrWhiteSpace(comandoComCR))
+                                {
+                                    porta.Write(comandoComCR);
+                                }
+
+                            }).ContinueWith(t => Logs.GravaExcessao(t.Exception, ""), TaskContinuationOptions.OnlyOnFaulted);
+                        }
                     }
 
                 }
@@ -834,8 +858,9 @@ if (RuleC1 == 255)
         private string ConfiguraExcessoVelocidade(int indice, int velocidade, int tempo)
         {
             // The device takes the limit in knots, so km/h is multiplied by 0.539956803 and
-            // truncated. For example, 100 km/h gives 53.9956, which is sent as 53.
-            return string.Format("AT$TTOVSDEF={0},{1},{2}", indice, (int)(velocidade * 0.539956803), tempo);
+            // rounded, as the read rounds it back. For example, 100 km/h gives 53.9956, which is
+            // sent as 54.
+            return string.Format("AT$TTOVSDEF={0},{1},{2}", indice, (int)Math.Round(velocidade * 0.539956803), tempo);
         /*$TTOVSDEF:<Index>,<Limit>,<DeltaTime> 
 
 <Index> - Index para configuração dos pontos de limite 
@@ -2053,7 +2078,8 @@ Disponível para até 32 eventos por contador.
                     _debug_atuador3.Checked = (status & 0x020) != 0;
                     _debug_ignicao.Checked = (status & 0x100) != 0;
 
-                    // The analog readings occupy fields 3 and 4 when their mask bits are present.
+                    // The analog readings follow field 2 when their mask bits are present: analog 2
+                    // is field 4 after analog 1, else field 3.
                     if ((Mascara & 0x010) != 0)
                     {
                         _debug_analogico1.Text = string.Format("Sensor Analogico 1 - {0} mvolts", splitStatus[3]);
@@ -2061,7 +2087,7 @@ Disponível para até 32 eventos por contador.
 
                     if ((Mascara & 0x020) != 0)
                     {
-                        _debug_analogico2.Text = string.Format("Sensor Analogico 2 - {0} mvolts", splitStatus[4]);
+                        _debug_analogico2.Text = string.Format("Sensor Analogico 2 - {0} mvolts", splitStatus[(Mascara & 0x010) != 0 ? 4 : 3]);
                     }
 
                     if ((Mascara & 0x010) != 0 && (Mascara & 0x020) != 0)
@@ -2145,7 +2171,7 @@ Disponível para até 32 eventos por contador.
             {
                 // The RMC speed is in knots. For example, 10 knots × 1.852 = 18.52, shown as "19
                 // km/h".
-                _debug_velocidade.Text = (float.Parse(valor.Split(',')[7]) * 1.852).ToString("0") + " km/h";
+                _debug_velocidade.Text = (float.Parse(valor.Split(',')[7], CultureInfo.InvariantCulture) * 1.852).ToString("0") + " km/h";
             }
             else
             {
@@ -2154,7 +2180,7 @@ Disponível para até 32 eventos por contador.
 
             if (!string.IsNullOrWhiteSpace(valor.Split(',')[8]))
             {
-                _debug_proa.Text = float.Parse(valor.Split(',')[8]).ToString("0") + "°";
+                _debug_proa.Text = float.Parse(valor.Split(',')[8], CultureInfo.InvariantCulture).ToString("0") + "°";
             }
             else
             {
@@ -2192,15 +2218,15 @@ Disponível para até 32 eventos por contador.
                         tmp = p1.Substring(3, p1.Length - 3);
                     }
 
-                    t1 = float.Parse(tmp);
+                    t1 = float.Parse(tmp, CultureInfo.InvariantCulture);
                     t1 = t1 / 60;
                     result += ".";
-                    result += t1.ToString("0.000000").Split('.')[1];
-                    t2 = float.Parse(result);
+                    result += t1.ToString("0.000000", CultureInfo.InvariantCulture).Split('.')[1];
+                    t2 = float.Parse(result, CultureInfo.InvariantCulture);
                     if (p2.Equals("S") || p2.Equals("W"))
                         t2 *= -1;
 
-                    result = t2.ToString("0.000000");
+                    result = t2.ToString("0.000000", CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {
@@ -2449,6 +2475,7 @@ Disponível para até 32 eventos por contador.
                         if (string.IsNullOrEmpty(porta))
                         {
                             MessageBox.Show("Não é possivel abrir a porta pois não foi selecionada nenhuma porta");
+                            return;
                         }
                         else
                         {

@@ -144,13 +144,13 @@ namespace Evletec.Configuradores.TT8750Pluss.Tests
             using (var f = Preenchido())
             {
                 Marca(f, "_excesso_velocidade_ativar", "_jammer", "_jammerBloqueio", "_odometroParcial");
-                f.Campo<TextBox>("_velocidade").Text = "100";
+                f.Campo<TextBox>("_velocidade").Text = "98";
                 f.Campo<ComboBox>("_tempoExcessoVelocidade").SelectedValue = 10;
                 f.Campo<NumericUpDown>("_jammerSinal").Value = 20;
                 f.Campo<NumericUpDown>("_jammerC1").Value = 30;
                 f.Campo<NumericUpDown>("_jammerTempo").Value = 40;
                 f.Clica("btnConfigurar_Click");
-                // 100 km/h goes in knots, 53.
+                // 98 km/h, as Ler shows 53 knots, goes back in knots as 53.
                 AntesDe(f, "AT$TTSTOCMD=3,\"AT$TTTRODOM=0\"", "AT$TTFNT=21,3,28,3,0", "AT$TTOVSDEF=3,0,0", "AT$TTOVSDEF=1,53,10",
                     "AT$TTFNT=33,0,27,1,1", "AT$TTFNT=33,3,25,811,1", "AT$TTFNT=34,0,27,1,0", "AT$TTFNT=34,3,25,847,1",
                     "AT$TTGSMJDC=0,255,255,255", "AT$TTGSMJDC=1,20,30,40", "AT$TTFNT=26,0,40,1,1", "AT$TTFNT=26,3,25,23,1",

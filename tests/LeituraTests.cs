@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -89,7 +91,19 @@ namespace Evletec.Configuradores.TT8750Pluss.Tests
                 f.Campo<List<string>>("comandosPendentes").Clear();
                 Thread.Sleep(5500);
                 Assert.Empty(f.Comandos);
+
+                // A command that awaits its reply holds the queries back.
+                f.Campo<List<string>>("comandosPendentes").Add("AT$TTDEVID?");
+                f.Define("configurando", false);
+                Thread.Sleep(5500);
+                Assert.Equal(new[] { "AT$TTDEVID?" }, f.Comandos);
                 f.Define("portasAbertas", false);
+
+                // Commands queued from several threads at once are all kept.
+                var dispara = typeof(Principal).GetMethod("DisparaComando", BindingFlags.Instance | BindingFlags.NonPublic);
+                f.Campo<List<string>>("comandosPendentes").Clear();
+                System.Threading.Tasks.Parallel.For(0, 20000, i => dispara.Invoke(f.Janela, new object[] { "AT" }));
+                Assert.Equal(20000, f.Comandos.Count);
             }
         }
 
@@ -135,14 +149,28 @@ namespace Evletec.Configuradores.TT8750Pluss.Tests
                 var casos = new[] {
                     new { Mascara = 0x30, Antes = "1250 3300 08", Latitude = "2000.0000", Esperado = "-20.000000" },
                     new { Mascara = 0x10, Antes = "1250 08", Latitude = "2100.0000", Esperado = "-21.000000" },
-                    new { Mascara = 0x20, Antes = "08 3300", Latitude = "2200.0000", Esperado = "-22.000000" },
+                    new { Mascara = 0x20, Antes = "3400 08", Latitude = "2200.0000", Esperado = "-22.000000" },
                     new { Mascara = 0x00, Antes = "08", Latitude = "2300.0000", Esperado = "-23.000000" } };
-                foreach (var caso in casos)
+                // Under a culture whose decimal separator is a comma, as in Brazil.
+                var cultura = CultureInfo.CurrentCulture;
+                CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
+                try
                 {
-                    f.Define("Mascara", caso.Mascara);
-                    f.Recebe(string.Join(" ", "1", IMEI, "0", caso.Antes, GPRMC.Replace("2330.1234", caso.Latitude)));
-                    Assert.Equal(caso.Esperado, f.Campo<Label>("_debug_latitude").Text);
+                    foreach (var caso in casos)
+                    {
+                        f.Define("Mascara", caso.Mascara);
+                        f.Recebe(string.Join(" ", "1", IMEI, "0", caso.Antes, GPRMC.Replace("2330.1234", caso.Latitude)));
+                        Assert.Equal(caso.Esperado, f.Campo<Label>("_debug_latitude").Text);
+                        Assert.Equal("46.642800", f.Campo<Label>("_debug_longitude").Text);
+                        Assert.Equal("19 km/h", f.Campo<Label>("_debug_velocidade").Text);
+                    }
                 }
+                finally
+                {
+                    CultureInfo.CurrentCulture = cultura;
+                }
+                // Only analog 2 in the mask: its reading is field 3.
+                Assert.Equal("Sensor Analogico 2 - 3400 mvolts", f.Campo<Label>("_debug_analogico2").Text);
             }
         }
 

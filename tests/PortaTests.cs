@@ -4,6 +4,9 @@ using System.Linq;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -121,6 +124,50 @@ namespace Evletec.Configuradores.TT8750Pluss.Tests
                 {
                     Assert.Equal(esperados, rastreador.Recebidos.Take(esperados.Count));
                 }
+            }
+        }
+
+        [DllImport("libc")]
+        static extern int openpty(out int mestre, out int escravo, IntPtr nome, IntPtr termios, IntPtr janela);
+
+        [DllImport("libc")]
+        static extern IntPtr ttyname(int fd);
+
+        [DllImport("libc")]
+        static extern IntPtr write(int fd, byte[] dados, IntPtr tamanho);
+
+        [DllImport("libc")]
+        static extern int close(int fd);
+
+        [Fact]
+        public void RespostaQueChegaEmPedacosETratadaInteira()
+        {
+            int mestre, escravo;
+            Assert.Equal(0, openpty(out mestre, out escravo, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero));
+            try
+            {
+                using (var porta = new SerialPort(Marshal.PtrToStringAnsi(ttyname(escravo))))
+                using (var f = Formulario.ComPortaNaoAberta())
+                {
+                    porta.Open();
+                    f.Campo<List<string>>("comandosPendentes").Add("AT$TTDEVID?");
+                    // Each piece is read by its own DataReceived.
+                    foreach (var pedaco in new[] { "\r\n$TTDEVID:\"35800001", "2345678\"\r\nO", "K\r\n" })
+                    {
+                        var bytes = Encoding.ASCII.GetBytes(pedaco);
+                        write(mestre, bytes, (IntPtr)bytes.Length);
+                        Assert.True(f.Espera(() => porta.BytesToRead == bytes.Length, 5));
+                        typeof(Principal).GetMethod("sp_DataReceived", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(f.Janela, new object[] { porta, null });
+                    }
+                    Assert.True(f.Espera(() => f.Comandos.Count == 0, 5));
+                    Assert.Equal("012345678", f.Campo<Label>("_serialAparelho").Text);
+                }
+            }
+            finally
+            {
+                close(mestre);
+                close(escravo);
             }
         }
 
