@@ -25,10 +25,10 @@ namespace Evletec.Configuradores.TT8750Pluss
         List<string> comandosPendentes;
         List<string> comandosErro;
 
-        Dictionary<string, int> tempos;
-        Dictionary<string, int> tempos2;
-        Dictionary<string, int> tempos3;
-        Dictionary<string, int> tempo4;
+        Dictionary<string, int> temposComunicacao;
+        Dictionary<string, int> temposAteSleep;
+        Dictionary<string, int> temposExcessoVelocidade;
+        Dictionary<string, int> temposEmSleep;
         Dictionary<string, int> sensores;
         Dictionary<string, int> atuadores;
 
@@ -87,7 +87,7 @@ namespace Evletec.Configuradores.TT8750Pluss
                 {"Cliente K","203.0.113.21" }
             };
 
-            tempos = new Dictionary<string, int>(){
+            temposComunicacao = new Dictionary<string, int>(){
                 {"Valor nao atribuido",-1 },
                 {"10 segundos",10 },
                 {"20 segundos",20},
@@ -102,7 +102,7 @@ namespace Evletec.Configuradores.TT8750Pluss
             };
 
 
-            tempos2 = new Dictionary<string, int>(){
+            temposAteSleep = new Dictionary<string, int>(){
                 {"Valor nao atribuido",-1 },
                 {"1 minuto",60 },
                 {"2 minutos",120 },
@@ -123,7 +123,7 @@ namespace Evletec.Configuradores.TT8750Pluss
 
 
             // In this list, the placeholder maps to 1 second, not -1.
-            tempos3 = new Dictionary<string, int>(){
+            temposExcessoVelocidade = new Dictionary<string, int>(){
                 {"Valor nao atribuido",1 },
                 {"5  Segundos",5 },
                 {"10 Segundos",10 },
@@ -134,7 +134,7 @@ namespace Evletec.Configuradores.TT8750Pluss
                 {"60 Segundos",60 },
             };
 
-            tempo4 = new Dictionary<string, int>() {
+            temposEmSleep = new Dictionary<string, int>() {
                 {"Valor nao atribuido",-1 },
                 {"5 minutos",300 },
                 {"10 minutos",600 },
@@ -172,15 +172,15 @@ namespace Evletec.Configuradores.TT8750Pluss
             _ServidorIpCombo.DisplayMember = "Key";
             _ServidorIpCombo.ValueMember = "Value";
 
-            _tempoCom.DataSource = new BindingSource(tempos, null);
+            _tempoCom.DataSource = new BindingSource(temposComunicacao, null);
             _tempoCom.DisplayMember = "Key";
             _tempoCom.ValueMember = "Value";
 
-            _tempoAteSleep.DataSource = new BindingSource(tempos2, null);
+            _tempoAteSleep.DataSource = new BindingSource(temposAteSleep, null);
             _tempoAteSleep.DisplayMember = "Key";
             _tempoAteSleep.ValueMember = "Value";
 
-            _tempoExcessoVelocidade.DataSource = new BindingSource(tempos3, null);
+            _tempoExcessoVelocidade.DataSource = new BindingSource(temposExcessoVelocidade, null);
             _tempoExcessoVelocidade.DisplayMember = "Key";
             _tempoExcessoVelocidade.ValueMember = "Value";
 
@@ -195,7 +195,7 @@ namespace Evletec.Configuradores.TT8750Pluss
             _sensor2.ValueMember = "Value";
             _sensor2.SelectedValue = 864;
 
-            _tempoEmSleep.DataSource = new BindingSource(tempo4, null);
+            _tempoEmSleep.DataSource = new BindingSource(temposEmSleep, null);
             _tempoEmSleep.DisplayMember = "Key";
             _tempoEmSleep.ValueMember = "Value";
 
@@ -1377,9 +1377,9 @@ Disponível para até 32 eventos por contador.
                         // this method swallows it.
                         if (!encontrado)
                         {
-                            tempos.Add(string.Format("{0} segundos", valorTempo), valorTempo);
+                            temposComunicacao.Add(string.Format("{0} segundos", valorTempo), valorTempo);
 
-                            _tempoCom.DataSource = new BindingSource(tempos, null);
+                            _tempoCom.DataSource = new BindingSource(temposComunicacao, null);
                             _tempoCom.DisplayMember = "Key";
                             _tempoCom.ValueMember = "Value";
                             _tempoCom.SelectedValue = valorTempo;
@@ -1402,9 +1402,9 @@ Disponível para até 32 eventos por contador.
 
                         if (!encontrado)
                         {
-                            tempos2.Add(string.Format("{0} segundos", valorTempo), valorTempo);
+                            temposAteSleep.Add(string.Format("{0} segundos", valorTempo), valorTempo);
 
-                            _tempoAteSleep.DataSource = new BindingSource(tempos2, null);
+                            _tempoAteSleep.DataSource = new BindingSource(temposAteSleep, null);
                             _tempoAteSleep.DisplayMember = "Key";
                             _tempoAteSleep.ValueMember = "Value";
                             _tempoAteSleep.SelectedValue = valorTempo;
@@ -1427,9 +1427,9 @@ Disponível para até 32 eventos por contador.
 
                         if (!encontrado)
                         {
-                            tempo4.Add(string.Format("{0} segundos", valorTempo), valorTempo);
+                            temposEmSleep.Add(string.Format("{0} segundos", valorTempo), valorTempo);
 
-                            _tempoEmSleep.DataSource = new BindingSource(tempo4, null);
+                            _tempoEmSleep.DataSource = new BindingSource(temposEmSleep, null);
                             _tempoEmSleep.DisplayMember = "Key";
                             _tempoEmSleep.ValueMember = "Value";
                             _tempoEmSleep.SelectedValue = valorTempo;
@@ -1495,7 +1495,7 @@ Disponível para até 32 eventos por contador.
                 }
                 if (retorno.Contains("+CGREG:"))
                 {
-                    TrataNetworkRegistration2(retorno);
+                    TrataGPRSNetworkRegistration(retorno);
                 }
                 if (retorno.Contains("$CGEER:"))
                 {
@@ -1952,7 +1952,7 @@ Disponível para até 32 eventos por contador.
             }
         }
 
-        private void TrataNetworkRegistration2(string valor)
+        private void TrataGPRSNetworkRegistration(string valor)
         {
             // Same layout and codes as TrataNetworkRegistration, but for the +CGREG reply, shown
             // in its own label.
@@ -2194,39 +2194,39 @@ Disponível para até 32 eventos por contador.
         /// 30.1234/60 = 23.502057, returned as "-23.502057". Empty input or a parse failure returns
         /// "0.0".
         /// </summary>
-        private string GenerateGPSCordinate(string p1, string p2)
+        private string GenerateGPSCordinate(string coordenada, string hemisferio)
         {
             string result = "0.0";
-            string tmp = "";
+            string minutos = "";
 
-            float t1 = 0, t2 = 0;
+            float fracaoGraus = 0, graus = 0;
 
-            if (p1.Length > 0)
+            if (coordenada.Length > 0)
             {
                 try
                 {
                     // The degree width is decided only by the length before the dot, so latitude
                     // (4 digits) and longitude (5 digits) share this path.
-                    if (p1.Split('.')[0].Length == 4)
+                    if (coordenada.Split('.')[0].Length == 4)
                     {
-                        result = p1.Substring(0, 2);
-                        tmp = p1.Substring(2, p1.Length - 2);
+                        result = coordenada.Substring(0, 2);
+                        minutos = coordenada.Substring(2, coordenada.Length - 2);
                     }
                     else
                     {
-                        result = p1.Substring(0, 3);
-                        tmp = p1.Substring(3, p1.Length - 3);
+                        result = coordenada.Substring(0, 3);
+                        minutos = coordenada.Substring(3, coordenada.Length - 3);
                     }
 
-                    t1 = float.Parse(tmp, CultureInfo.InvariantCulture);
-                    t1 = t1 / 60;
+                    fracaoGraus = float.Parse(minutos, CultureInfo.InvariantCulture);
+                    fracaoGraus = fracaoGraus / 60;
                     result += ".";
-                    result += t1.ToString("0.000000", CultureInfo.InvariantCulture).Split('.')[1];
-                    t2 = float.Parse(result, CultureInfo.InvariantCulture);
-                    if (p2.Equals("S") || p2.Equals("W"))
-                        t2 *= -1;
+                    result += fracaoGraus.ToString("0.000000", CultureInfo.InvariantCulture).Split('.')[1];
+                    graus = float.Parse(result, CultureInfo.InvariantCulture);
+                    if (hemisferio.Equals("S") || hemisferio.Equals("W"))
+                        graus *= -1;
 
-                    result = t2.ToString("0.000000", CultureInfo.InvariantCulture);
+                    result = graus.ToString("0.000000", CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {
