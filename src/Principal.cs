@@ -150,16 +150,16 @@ namespace Evletec.Configuradores.TT8750Pluss
             };
 
             sensores = new Dictionary<string, int>() {
-                {"Botão Panico",6 },
-                {"Painel",5055 },
-                {"Sensor Configuravel 1",862 },
-                {"Sensor Configuravel 2",864 },
-                {"Sensor Configuravel 3",866 },
-                {"Sensor Configuravel 4",868 },
-                {"Sensor Configuravel 5",870 },
-                {"Sensor Configuravel 6",872 },
-                {"Sensor Configuravel 7",874 },
-                {"Sensor Configuravel 8",876 },
+                {"Botão Panico",(int)EventosRastreador.BotaoPanico },
+                {"Painel",(int)EventosRastreador.PainelViolacao },
+                {"Sensor Configuravel 1",(int)EventosRastreador.SensorConfiguravel1Violacao },
+                {"Sensor Configuravel 2",(int)EventosRastreador.SensorConfiguravel2Violacao },
+                {"Sensor Configuravel 3",(int)EventosRastreador.SensorConfiguravel3Violacao },
+                {"Sensor Configuravel 4",(int)EventosRastreador.SensorConfiguravel4Violacao },
+                {"Sensor Configuravel 5",(int)EventosRastreador.SensorConfiguravel5Violacao },
+                {"Sensor Configuravel 6",(int)EventosRastreador.SensorConfiguravel6Violacao },
+                {"Sensor Configuravel 7",(int)EventosRastreador.SensorConfiguravel7Violacao },
+                {"Sensor Configuravel 8",(int)EventosRastreador.SensorConfiguravel8Violacao },
             };
 
             atuadores = new Dictionary<string, int>() {
@@ -188,12 +188,12 @@ namespace Evletec.Configuradores.TT8750Pluss
             _sensor1.DisplayMember = "Key";
             _sensor1.ValueMember = "Value";
             // Default selections: panic button on input 1, configurable sensor 2 on input 2.
-            _sensor1.SelectedValue = 6;
+            _sensor1.SelectedValue = (int)EventosRastreador.BotaoPanico;
 
             _sensor2.DataSource = new BindingSource(sensores, null);
             _sensor2.DisplayMember = "Key";
             _sensor2.ValueMember = "Value";
-            _sensor2.SelectedValue = 864;
+            _sensor2.SelectedValue = (int)EventosRastreador.SensorConfiguravel2Violacao;
 
             _tempoEmSleep.DataSource = new BindingSource(temposEmSleep, null);
             _tempoEmSleep.DisplayMember = "Key";
@@ -886,170 +886,170 @@ if (RuleC1 == 255)
             // Input 1 uses event groups 19 (start) and 31 (end), and input 2 uses groups 20 and
             // 32. The input number minus one is the category written to the trigger entry.
             int item = (entrada == 1) ? (int)_sensor1.SelectedValue : (int)_sensor2.SelectedValue;
-            int grupoInputStart = (entrada == 1) ? 19 : 20;
-            int grupoInputEnd = (entrada == 1) ? 31 : 32;
+            GrupoEvento grupoInputStart = (entrada == 1) ? GrupoEvento.Entrada1 : GrupoEvento.Entrada2;
+            GrupoEvento grupoInputEnd = (entrada == 1) ? GrupoEvento.Entrada1Restaure : GrupoEvento.Entrada2Restaure;
 
-            switch (item)
+            switch ((EventosRastreador)item)
             {
-                case 6: //Botao Panico
+                case EventosRastreador.BotaoPanico:
                     // The panic button defines only the activation event, with no restore event.
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 0, entrada - 1, 0, 0));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 25, EventosRastreador.BotaoPanico, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 0, entrada - 1, 0, 0));
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 3, 25, EventosRastreador.BotaoPanico, 1));
                     if (_isDebug.Checked)
                     {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 57, EventosRastreador.BotaoPanico, 1));
+                        DisparaComando(ConfiguraEvento(grupoInputStart, 3, 57, EventosRastreador.BotaoPanico, 1));
                     }
                     break;
-                case 5055: //PainelViolado/Restaurado
+                case EventosRastreador.PainelViolacao: //PainelViolado/Restaurado
 
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 0, entrada - 1, 0, 0));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 25, EventosRastreador.PainelViolacao, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 0, entrada - 1, 0, 0));
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 3, 25, EventosRastreador.PainelViolacao, 1));
                     if (_isDebug.Checked)
                     {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 57, EventosRastreador.PainelViolacao, 1));
+                        DisparaComando(ConfiguraEvento(grupoInputStart, 3, 57, EventosRastreador.PainelViolacao, 1));
                     }
 
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 0, entrada - 1, 1, 1));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 25, EventosRastreador.PainelRestaure, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 0, entrada - 1, 1, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 25, EventosRastreador.PainelRestaure, 1));
                     if (_isDebug.Checked)
                     {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 57, EventosRastreador.PainelRestaure, 1));
-                    }
-                    break;
-
-                case 862:
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 0, entrada - 1, 0, 0));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel1Violacao, 1));
-                    if (_isDebug.Checked)
-                    {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel1Violacao, 1));
-                    }
-
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 0, entrada - 1, 1, 1));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel1Restaure, 1));
-                    if (_isDebug.Checked)
-                    {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel1Restaure, 1));
-                    }
-                    break;
-                case 864:
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 0, entrada - 1, 0, 0));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel2Violacao, 1));
-                    if (_isDebug.Checked)
-                    {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel2Violacao, 1));
-                    }
-
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 0, entrada - 1, 1, 1));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel2Restaure, 1));
-                    if (_isDebug.Checked)
-                    {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel2Restaure, 1));
+                        DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 57, EventosRastreador.PainelRestaure, 1));
                     }
                     break;
 
-                case 866:
-
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 0, entrada - 1, 0, 0));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel3Violacao, 1));
+                case EventosRastreador.SensorConfiguravel1Violacao:
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 0, entrada - 1, 0, 0));
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel1Violacao, 1));
                     if (_isDebug.Checked)
                     {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel3Violacao, 1));
+                        DisparaComando(ConfiguraEvento(grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel1Violacao, 1));
                     }
 
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 0, entrada - 1, 1, 1));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel3Restaure, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 0, entrada - 1, 1, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel1Restaure, 1));
                     if (_isDebug.Checked)
                     {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel3Restaure, 1));
+                        DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel1Restaure, 1));
                     }
                     break;
-                case 868:
-
-
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 0, entrada - 1, 0, 0));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel4Violacao, 1));
+                case EventosRastreador.SensorConfiguravel2Violacao:
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 0, entrada - 1, 0, 0));
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel2Violacao, 1));
                     if (_isDebug.Checked)
                     {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel4Violacao, 1));
+                        DisparaComando(ConfiguraEvento(grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel2Violacao, 1));
                     }
 
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 0, entrada - 1, 1, 1));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel4Restaure, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 0, entrada - 1, 1, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel2Restaure, 1));
                     if (_isDebug.Checked)
                     {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel4Restaure, 1));
+                        DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel2Restaure, 1));
                     }
                     break;
 
-                case 870:
+                case EventosRastreador.SensorConfiguravel3Violacao:
 
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 0, entrada - 1, 0, 0));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel5Violacao, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 0, entrada - 1, 0, 0));
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel3Violacao, 1));
                     if (_isDebug.Checked)
                     {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel5Violacao, 1));
+                        DisparaComando(ConfiguraEvento(grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel3Violacao, 1));
                     }
 
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 0, entrada - 1, 1, 1));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel5Restaure, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 0, entrada - 1, 1, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel3Restaure, 1));
                     if (_isDebug.Checked)
                     {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel5Restaure, 1));
+                        DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel3Restaure, 1));
+                    }
+                    break;
+                case EventosRastreador.SensorConfiguravel4Violacao:
+
+
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 0, entrada - 1, 0, 0));
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel4Violacao, 1));
+                    if (_isDebug.Checked)
+                    {
+                        DisparaComando(ConfiguraEvento(grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel4Violacao, 1));
+                    }
+
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 0, entrada - 1, 1, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel4Restaure, 1));
+                    if (_isDebug.Checked)
+                    {
+                        DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel4Restaure, 1));
+                    }
+                    break;
+
+                case EventosRastreador.SensorConfiguravel5Violacao:
+
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 0, entrada - 1, 0, 0));
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel5Violacao, 1));
+                    if (_isDebug.Checked)
+                    {
+                        DisparaComando(ConfiguraEvento(grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel5Violacao, 1));
+                    }
+
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 0, entrada - 1, 1, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel5Restaure, 1));
+                    if (_isDebug.Checked)
+                    {
+                        DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel5Restaure, 1));
                     }
 
                     break;
 
-                case 872:
+                case EventosRastreador.SensorConfiguravel6Violacao:
 
 
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 0, entrada - 1, 0, 0));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel6Violacao, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 0, entrada - 1, 0, 0));
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel6Violacao, 1));
                     if (_isDebug.Checked)
                     {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel6Violacao, 1));
+                        DisparaComando(ConfiguraEvento(grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel6Violacao, 1));
                     }
 
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 0, entrada - 1, 1, 1));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel6Restaure, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 0, entrada - 1, 1, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel6Restaure, 1));
                     if (_isDebug.Checked)
                     {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel6Restaure, 1));
-                    }
-
-                    break;
-                case 874:
-
-
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 0, entrada - 1, 0, 0));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel7Violacao, 1));
-                    if (_isDebug.Checked)
-                    {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel7Violacao, 1));
-                    }
-
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 0, entrada - 1, 1, 1));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel7Restaure, 1));
-                    if (_isDebug.Checked)
-                    {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel7Restaure, 1));
+                        DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel6Restaure, 1));
                     }
 
                     break;
-                case 876:
+                case EventosRastreador.SensorConfiguravel7Violacao:
 
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 0, entrada - 1, 0, 0));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel8Violacao, 1));
+
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 0, entrada - 1, 0, 0));
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel7Violacao, 1));
                     if (_isDebug.Checked)
                     {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel8Violacao, 1));
+                        DisparaComando(ConfiguraEvento(grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel7Violacao, 1));
                     }
 
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 0, entrada - 1, 1, 1));
-                    DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel8Restaure, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 0, entrada - 1, 1, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel7Restaure, 1));
                     if (_isDebug.Checked)
                     {
-                        DisparaComando(ConfiguraEvento((GrupoEvento)grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel8Restaure, 1));
+                        DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel7Restaure, 1));
+                    }
+
+                    break;
+                case EventosRastreador.SensorConfiguravel8Violacao:
+
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 0, entrada - 1, 0, 0));
+                    DisparaComando(ConfiguraEvento(grupoInputStart, 3, 25, EventosRastreador.SensorConfiguravel8Violacao, 1));
+                    if (_isDebug.Checked)
+                    {
+                        DisparaComando(ConfiguraEvento(grupoInputStart, 3, 57, EventosRastreador.SensorConfiguravel8Violacao, 1));
+                    }
+
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 0, entrada - 1, 1, 1));
+                    DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 25, EventosRastreador.SensorConfiguravel8Restaure, 1));
+                    if (_isDebug.Checked)
+                    {
+                        DisparaComando(ConfiguraEvento(grupoInputEnd, 3, 57, EventosRastreador.SensorConfiguravel8Restaure, 1));
                     }
 
                     break;
@@ -2242,114 +2242,114 @@ Disponível para até 32 eventos por contador.
             string resultado = string.Empty;
 
             // Event ids without a case are shown as "Evento Desconhecido" followed by the id.
-            switch (evento.ToInt())
+            switch ((EventosRastreador)evento.ToInt())
             {
-                case 1:
+                case EventosRastreador.Posicao:
                     resultado = "Posição";
                     break;
-                case 5:
+                case EventosRastreador.InicioSleep:
                     resultado = "Modo Sleep";
                     break;
-                case 18:
+                case EventosRastreador.PosicaoEmSleep:
                     resultado = "Posição em Sleep";
                     break;
-                case 2:
+                case EventosRastreador.IgnicaoOn:
                     resultado = "Ignição On";
                     break;
-                case 3:
+                case EventosRastreador.IgnicaoOff:
                     resultado = "Ignição Off";
                     break;
-                case 811:
+                case EventosRastreador.ExcessoVelocidade:
                     resultado = "Excesso de Velocidade";
                     break;
-                case 9:
+                case EventosRastreador.BateriaPerda:
                     resultado = "Bateria Perda";
                     break;
-                case 22:
+                case EventosRastreador.BateriaConexao:
                     resultado = "Bateria Conexão";
                     break;
-                case 23:
+                case EventosRastreador.Jammer:
                     resultado = "Jammer Detectado";
                     break;
-                case 20:
+                case EventosRastreador.AntenaGPSPerda:
                     resultado = "Antena GPS Perda";
                     break;
-                case 21:
+                case EventosRastreador.AntenaGPSConexao:
                     resultado = "Antena GPS Conexão";
                     break;
-                case 24:
+                case EventosRastreador.BateriaInternaPerda:
                     resultado = "Bateria Interna Perda";
                     break;
-                case 25:
+                case EventosRastreador.BateriaInternaConexao:
                     resultado = "Bateria Interna Conexão";
                     break;
-                case 6:
+                case EventosRastreador.BotaoPanico:
                     resultado = "Botão Pänico";
                     break;
-                case 5055:
+                case EventosRastreador.PainelViolacao:
                     resultado = "Painel Violado";
                     break;
-                case 862:
+                case EventosRastreador.SensorConfiguravel1Violacao:
                     resultado = "Sensor Configuravel 1 Violado";
                     break;
-                case 863:
+                case EventosRastreador.SensorConfiguravel1Restaure:
                     resultado = "Sensor Configuravel 1 Restaure";
                     break;
-                case 864:
+                case EventosRastreador.SensorConfiguravel2Violacao:
                     resultado = "Sensor Configuravel 2 Violado";
                     break;
-                case 865:
+                case EventosRastreador.SensorConfiguravel2Restaure:
                     resultado = "Sensor Configuravel 2 Restaure";
                     break;
-                case 866:
+                case EventosRastreador.SensorConfiguravel3Violacao:
                     resultado = "Sensor Configuravel 3 Violado";
                     break;
-                case 867:
+                case EventosRastreador.SensorConfiguravel3Restaure:
                     resultado = "Sensor Configuravel 3 Restaure";
                     break;
-                case 868:
+                case EventosRastreador.SensorConfiguravel4Violacao:
                     resultado = "Sensor Configuravel 4 Violado";
                     break;
-                case 869:
+                case EventosRastreador.SensorConfiguravel4Restaure:
                     resultado = "Sensor Configuravel 4 Restaure";
                     break;
-                case 870:
+                case EventosRastreador.SensorConfiguravel5Violacao:
                     resultado = "Sensor Configuravel 5 Violado";
                     break;
-                case 871:
+                case EventosRastreador.SensorConfiguravel5Restaure:
                     resultado = "Sensor Configuravel 5 Restaure";
                     break;
-                case 872:
+                case EventosRastreador.SensorConfiguravel6Violacao:
                     resultado = "Sensor Configuravel 6 Violado";
                     break;
-                case 873:
+                case EventosRastreador.SensorConfiguravel6Restaure:
                     resultado = "Sensor Configuravel 6 Restaure";
                     break;
-                case 874:
+                case EventosRastreador.SensorConfiguravel7Violacao:
                     resultado = "Sensor Configuravel 7 Violado";
                     break;
-                case 875:
+                case EventosRastreador.SensorConfiguravel7Restaure:
                     resultado = "Sensor Configuravel 7 Restaure";
                     break;
-                case 876:
+                case EventosRastreador.SensorConfiguravel8Violacao:
                     resultado = "Sensor Configuravel 8 Violado";
                     break;
-                case 877:
+                case EventosRastreador.SensorConfiguravel8Restaure:
                     resultado = "Sensor Configuravel 8 Restaure";
                     break;
-                case 5054:
+                case EventosRastreador.PainelRestaure:
                     resultado = "Painel Restaurado";
                     break;
-                case 960:
+                case EventosRastreador.WakeUp:
                     resultado = "Keep Alive";
                     break;
-                case 847:
+                case EventosRastreador.RetornouVelocidade:
                     resultado = "Retornou a velocidade permitida";
                     break;
-                case 1300:
+                case EventosRastreador.JammerBloqueio:
                     resultado = "Bloqueio por Regra de Jammer";
                     break;
-                case 9786:
+                case EventosRastreador.JammerDesbloqueio:
                     resultado = "Desbloqueio por Regra de Jammer";
                     break;
                 default:
@@ -2427,8 +2427,8 @@ Disponível para até 32 eventos por contador.
             // configuration.
             _tempoCom.SelectedValue = 120;
             _tempoAteSleep.SelectedValue = 180;
-            _sensor1.SelectedValue = 6;
-            _sensor2.SelectedValue = 864;
+            _sensor1.SelectedValue = (int)EventosRastreador.BotaoPanico;
+            _sensor2.SelectedValue = (int)EventosRastreador.SensorConfiguravel2Violacao;
 
             EnviaConfiguracoes();
         }
