@@ -222,7 +222,7 @@ namespace Evletec.Configuradores.TT8750Pluss
             // configurando is set keeps these queries from interleaving with the configuration
             // commands, and skipping it while the queue is not empty keeps a stalled queue from
             // growing.
-            System.Threading.Tasks.Task.Factory.StartNew(async () =>
+            Task.Factory.StartNew(async () =>
             {
                 while (true)
                 {
@@ -275,8 +275,7 @@ namespace Evletec.Configuradores.TT8750Pluss
         {
             try
             {
-                string received = string.Empty;
-                received = restoRecebido + ((SerialPort)sender).ReadExisting();
+                string received = restoRecebido + ((SerialPort)sender).ReadExisting();
                 // A line is handled only once its end has arrived. What follows the last line end
                 // is kept and put before the next read.
                 restoRecebido = received.Substring(received.LastIndexOfAny(new char[] { '\r', '\n' }) + 1);
@@ -408,7 +407,7 @@ namespace Evletec.Configuradores.TT8750Pluss
             }
             else
             {
-                ContadorComandosPendentes.Text = string.Format("{0} Comando(s) Pendente(s) {1}",comandosPendentes.Count.ToString(), contadorLendo);
+                ContadorComandosPendentes.Text = string.Format("{0} Comando(s) Pendente(s) {1}",comandosPendentes.Count, contadorLendo);
             }
 
         }
@@ -442,9 +441,9 @@ namespace Evletec.Configuradores.TT8750Pluss
                             // call while a command awaits its reply starts no second sender. A
                             // failure in the worker is logged as this method's own are.
                             enviando = true;
-                            System.Threading.Tasks.Task.Run(() =>
+                            Task.Run(() =>
                             {
-                                System.Threading.Tasks.Task.Delay(750).Wait();
+                                Task.Delay(750).Wait();
 
                                 string comandoComCR;
                                 lock (comandosPendentes)
@@ -1069,7 +1068,7 @@ if (RuleC1 == 255)
 
         private string ConfiguraACK()
         {
-            return string.Format("AT$TTACKCFG=10,3,1,1");
+            return "AT$TTACKCFG=10,3,1,1";
         /*$TTACKCFG
 Configura o comportamento de repetição de transmissão e gerenciamento dos tempos de espera por um comando ACK do servidor EPC
 
@@ -1240,7 +1239,7 @@ Disponível para até 32 eventos por contador.
 
         private string ConfiguraWakeUp()
         {
-            return string.Format("AT$TTWAKEUP=1,1");
+            return "AT$TTWAKEUP=1,1";
         }
 
         
@@ -1266,7 +1265,7 @@ Disponível para até 32 eventos por contador.
             return string.Format("AT+CGDCONT=1,\"IP\",\"{0}\"", apn);
         }
 
-        private string ConsultarAPN() { return string.Format("AT+CGDCONT?"); }
+        private string ConsultarAPN() { return "AT+CGDCONT?"; }
 
         private void TrataRetornoConsultas(string received)
         {
@@ -1462,7 +1461,7 @@ Disponível para até 32 eventos por contador.
                 {
                     retorno = retorno.Replace("$TTGSMJDC:", string.Empty);
 
-                    _jammer.Checked = retorno.Split(',')[0].ToInt() == 0 ? false : true;
+                    _jammer.Checked = retorno.Split(',')[0].ToInt() != 0;
                     _jammerSinal.Value = retorno.Split(',')[1].ToInt();
                     _jammerC1.Value = retorno.Split(',')[2].ToInt();
                     // The field is capped at 60 because the NumericUpDown Maximum is 60, and
@@ -1479,7 +1478,7 @@ Disponível para até 32 eventos por contador.
                     {
                         // A limit of 0 means the speed alert is disabled, so the checkbox follows
                         // it. The device returns the limit in knots, shown in km/h (× 1.852).
-                        _excesso_velocidade_ativar.Checked = retorno.Split(',')[1].ToInt() == 0 ? false : true;
+                        _excesso_velocidade_ativar.Checked = retorno.Split(',')[1].ToInt() != 0;
                         _velocidade.Text = (retorno.Split(',')[1].ToInt() * 1.852).ToString("0");
                         _tempoExcessoVelocidade.SelectedValue = retorno.Split(',')[2].ToInt();
                     }
@@ -1994,9 +1993,8 @@ Disponível para até 32 eventos por contador.
             _IpRastreador.Text = resposta.Replace("\"", string.Empty);
         }
 
-        private void TrataRetornoConsultaEvento(string received)
+        private void TrataRetornoConsultaEvento(string retorno)
         {
-            string retorno = received;
             string comRegEx = string.Empty;
 
             foreach (var item in retorno.TrimStart().TrimEnd().Split(' '))
@@ -2045,9 +2043,8 @@ Disponível para até 32 eventos por contador.
 
         }
 
-        private void TrataRetornoDebug(string received)
+        private void TrataRetornoDebug(string retorno)
         {
-            string retorno = received;
             string comRegEx = string.Empty;
 
 
@@ -2122,7 +2119,7 @@ Disponível para até 32 eventos por contador.
                     string dataEvento = ((Mascara & 0x400000) != 0) ? splitStatus[10] : string.Empty;
                     // The event timestamp is only present when that mask bit is on. It is parsed
                     // as yyyyMMddHHmmss, for example 20240105123000.
-                    if (!string.IsNullOrWhiteSpace(dataEvento) && DateTime.TryParseExact(dataEvento, "yyyyMMddHHmmss", null, System.Globalization.DateTimeStyles.AssumeUniversal, out dtEvento))
+                    if (!string.IsNullOrWhiteSpace(dataEvento) && DateTime.TryParseExact(dataEvento, "yyyyMMddHHmmss", null, DateTimeStyles.AssumeUniversal, out dtEvento))
                     {
                         _debug_dtevento.Text = dtEvento.ToString("dd/MM/yyyy HH:mm:ss");
                     }
@@ -2158,7 +2155,7 @@ Disponível para até 32 eventos por contador.
             string dataGPS = valor.Split(',')[1].Split('.')[0];
             dataGPS += valor.Split(',')[9];
 
-            if (!string.IsNullOrWhiteSpace(dataGPS) && DateTime.TryParseExact(dataGPS, "HHmmssddMMyy", null, System.Globalization.DateTimeStyles.AssumeUniversal, out dtGPS))
+            if (!string.IsNullOrWhiteSpace(dataGPS) && DateTime.TryParseExact(dataGPS, "HHmmssddMMyy", null, DateTimeStyles.AssumeUniversal, out dtGPS))
             {
                 _debug_dtgps.Text = dtGPS.ToString("dd/MM/yyyy HH:mm:ss");
             }
